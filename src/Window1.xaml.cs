@@ -40,8 +40,7 @@ namespace ForceDemo {
       // Critical damping would be 2·√200 ≈ 28, so damping 5 lets the square overshoot before
       // settling.
       Vector acc = force * 200 - damping * velocity;
-      var dv = acc * dt;
-      velocity += dv;
+      velocity += acc * dt;
       translation.X += velocity.X * dt;
       translation.Y += velocity.Y * dt;
     }
